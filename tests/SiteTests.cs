@@ -1,0 +1,46 @@
+using AKSoftware.Localization.MultiLanguages;
+using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using WEB_SYTALIA_BLAZOR_NET6;
+using Xunit;
+
+// Each test renders the whole app, with the services that Program registers, at a route.
+public class SiteTests : BunitContext
+{
+    public SiteTests()
+    {
+        Program.AddServices(Services, "http://localhost/");
+        JSInterop.Mode = JSRuntimeMode.Loose;
+    }
+
+    private NavigationManager Nav => Services.GetRequiredService<NavigationManager>();
+
+    private IRenderedComponent<App> RenderAt(string uri)
+    {
+        Nav.NavigateTo(uri);
+        return Render<App>();
+    }
+
+    [Fact]
+    public void HomeShowsTheFaqInThaiWithOnlyTheFirstAnswerOpen()
+    {
+        var cut = RenderAt("/");
+        var lang = Services.GetRequiredService<ILanguageContainerService>();
+
+        Assert.Equal("คำถามที่พบบ่อย", cut.Find("#faq h2").TextContent);
+        var questions = cut.FindAll(".faq-list li");
+        Assert.Equal(4, questions.Count);
+        for (int n = 1; n <= 4; n++)
+        {
+            var toggle = questions[n - 1].QuerySelector("a");
+            var answer = questions[n - 1].QuerySelector("div");
+            Assert.Equal(lang["QuestionH" + n], toggle.TextContent);
+            Assert.Equal(lang["QuestionDes" + n], answer.TextContent);
+            Assert.Equal("#faq-list-" + n, toggle.GetAttribute("data-bs-target"));
+            Assert.Equal("faq-list-" + n, answer.Id);
+            Assert.Equal(n == 1 ? "collapse show" : "collapse", answer.ClassName);
+            Assert.Equal(".faq-list", answer.GetAttribute("data-bs-parent"));
+        }
+    }
+}
