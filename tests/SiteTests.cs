@@ -43,4 +43,20 @@ public class SiteTests : BunitContext
             Assert.Equal(".faq-list", answer.GetAttribute("data-bs-parent"));
         }
     }
+
+    [Fact]
+    public void TermsPageShowsBothBannersAndStylesTheHeaderUntilLeft()
+    {
+        var cut = RenderAt("/");
+        Assert.NotNull(cut.Find("header.fixed-top a[href='terms-and-privacy-policy']"));
+
+        Nav.NavigateTo("terms-and-privacy-policy");
+        Assert.Equal(new[] { "ข้อกำหนด", "นโยบายความเป็นส่วนตัว" }, cut.FindAll(".header-banner").Select(b => b.TextContent));
+        var added = JSInterop.VerifyInvoke("addClassStyleToElement");
+        Assert.Equal(new object[] { "header.fixed-top", "header-scrolled" }, added.Arguments);
+        JSInterop.VerifyNotInvoke("removeClassStyleToElement");
+
+        Nav.NavigateTo("/");
+        Assert.Equal(added.Arguments, JSInterop.VerifyInvoke("removeClassStyleToElement").Arguments);
+    }
 }
