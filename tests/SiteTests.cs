@@ -59,4 +59,28 @@ public class SiteTests : BunitContext
         Nav.NavigateTo("/");
         Assert.Equal(added.Arguments, JSInterop.VerifyInvoke("removeClassStyleToElement").Arguments);
     }
+
+    [Fact]
+    public void ChoosingALanguageRedrawsTheFaqAndTheBannersButNoPageLeftBefore()
+    {
+        var cut = RenderAt("/");
+        int changes = 0;
+        Services.GetRequiredService<StateContainer>().OnChange += () => changes++;
+
+        cut.Find("header select").Change("en-US");
+        Assert.Equal(1, changes);
+        Assert.Equal("Frequently asked questions", cut.Find("#faq h2").TextContent);
+        Assert.Equal("What is on this site?", cut.Find(".faq-list a").TextContent);
+
+        Nav.NavigateTo("terms-and-privacy-policy");
+        Assert.Equal(new[] { "Terms", "Privacy policy" }, cut.FindAll(".header-banner").Select(b => b.TextContent));
+        cut.Find("header select").Change("th-TH");
+        Assert.Equal(new[] { "ข้อกำหนด", "นโยบายความเป็นส่วนตัว" }, cut.FindAll(".header-banner").Select(b => b.TextContent));
+        JSInterop.VerifyInvoke("addClassStyleToElement", 2);
+
+        Nav.NavigateTo("/");
+        cut.Find("header select").Change("en-US");
+        JSInterop.VerifyInvoke("addClassStyleToElement", 2);
+        Assert.Equal("Frequently asked questions", cut.Find("#faq h2").TextContent);
+    }
 }
