@@ -66,80 +66,72 @@ namespace WEB_SYTALIA_BLAZOR_NET6.Pages
             // a row needs a matching image file, or the left column stays empty.
             __builder.AddMarkupContent(16, "<div class=\"padding-policy\" b-u0w35bou42><div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/01.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" b-u0w35bou42>\r\n                การเคารพสิทธิในความเป็นส่วนตัวของลูกค้า\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42><ul b-u0w35bou42><li b-u0w35bou42>\r\n                        เพื่อรักษาความไว้วางใจของลูกค้า บริษัทฯ\r\n                        จึงได้กำหนดและคงไว้ซึ่งมาตรฐานและขั้นตอนการดำเนินงานที่เข้มงวด\r\n                    </li>\r\n                    <li b-u0w35bou42>\r\n                        เพื่อรักษาความปลอดภัยและป้องกันการนำข้อมูลของลูกค้าไปใช้โดยมีเจตนาไม่สุจริต\r\n                    </li></ul></div></div></div>\r\n    <div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/02.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" b-u0w35bou42>\r\n                การรวบรวมและเก็บรักษาไว้ซึ่งข้อมูลลูกค้า\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42>\r\n                ภายใต้กรอบแห่งกฎหมายและกฎเกณฑ์ต่างๆ ที่เกี่ยวข้อง บริษัทฯ จะเก็บรวบรวม\r\n                รักษา และใช้ข้อมูลลูกค้าเท่าที่จำเป็น\r\n                ซึ่งขึ้นอยู่กับประเภทของบริการที่ลูกค้าใช้ผ่านเว็บไซด์ของบริษัทฯ\r\n                เพื่อประโยชน์ในการให้บริการที่ดีแก่ลูกค้า\r\n                รวมทั้งเพื่อสร้างสรรค์และปรับปรุงบริการของบริษัทฯและสามารถนำข้อมูลไปพัฒนา\r\n                บริการของบริษัทฯ ให้ตอบสนองความต้องการของลูกค้าได้เป็นอย่างดี\r\n            </div></div></div>\r\n    <div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/03.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" b-u0w35bou42>\r\n                การรักษาความลับและความปลอดภัยของข้อมูล\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42>\r\n                บริษัทฯ\r\n                ได้จัดสรรทรัพยากรที่มีค่าเพื่อให้มีระบบรักษาความปลอดภัยที่มีมาตรฐาน\r\n                ทั้งในด้านเทคโนโลยีและกระบวนการเพื่อป้องกันการโจรกรรมข้อมูลที่สำคัญ\r\n                และเพื่อให้มั่นใจได้ว่า เว็บไซต์ของบริษัทฯ\r\n                มีการรักษาความปลอดภัยที่ได้ระดับมาตรฐาน\r\n            </div></div></div>\r\n    <div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/04.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" b-u0w35bou42>\r\n                การเปิดเผยข้อมูลแก่บุคคลที่สาม\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42>\r\n                บริษัทฯ จะไม่เปิดเผยข้อมูลของท่าน หรือข้อมูลใดๆ\r\n                ที่สามารถบ่งชี้ได้ว่าเป็นของท่าน แก่บุคคลที่สาม ยกเว้นกรณีดังต่อไปนี้\r\n                <ul b-u0w35bou42><li b-u0w35bou42>บริษัทฯ ได้รับความยินยอมจากท่าน</li>\r\n                    <li b-u0w35bou42>\r\n                        การให้ข้อมูลดังกล่าวเป็นไปเพื่อช่วยให้ท่านสามารถทำธุรกรรมที่ท่านประสงค์\r\n                    </li>\r\n                    <li b-u0w35bou42>\r\n                        การเปิดเผยข้อมูลนั้นๆ เป็นการปฏิบัติให้ถูกต้องตามกฎหมาย\r\n                        หรือตามคำสั่งของหน่วยงานรัฐที่เกี่ยวข้อง\r\n                    </li></ul></div></div></div>\r\n    <div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/05.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" style=\"line-height: 30px\" b-u0w35bou42>\r\n                การยอมรับนโยบายการรักษาความปลอดภัยของข้อมูลและความลับของลูกค้า\r\n                ตลอดจนการเปลี่ยนแปลงนโยบายดังกล่าว\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42>\r\n                เอกสารนี้เป็นนโยบายการรักษาความปลอดภัยของข้อมูล\r\n                และความลับของลูกค้าฉบับล่าสุดของบริษัทฯ\r\n                ซึ่งจะแทนที่นโยบายฯฉบับเดิมที่บริษัทฯ จัดทำขึ้น (ถ้ามี)\r\n                และในอนาคตบริษัทฯ\r\n                อาจเปลี่ยนแปลงข้อความในนโยบายดังกล่าวโดยจะเผยแพร่ให้ทราบผ่านทางเว็บไซต์นี้\r\n            </div></div></div>\r\n    <div class=\"row\" b-u0w35bou42><div class=\"col-md-3 col-12\" b-u0w35bou42><img src=\"assets/img/Policy/Info/06.png\" alt b-u0w35bou42></div>\r\n        <div class=\"col-md-9 col-12\" b-u0w35bou42><div class=\"font-16px font-blue font-mitr-regular\" b-u0w35bou42>\r\n                การเชื่อมต่อกับเว็บไซต์อื่นๆ\r\n            </div>\r\n            <div class=\"font-16px font-mitr-light font-gray\" b-u0w35bou42>\r\n                เว็บไซต์ของบริษัทฯ อาจมีการเชื่อมต่อกับเว็บไซต์ของบริษัทอื่น\r\n                ที่จำหน่ายสินค้าหรือให้บริการอย่างใดอย่างหนึ่ง\r\n                หรือองค์กรหรือสถาบันอื่น ๆ ในกรณีที่เว็บไซต์ดังกล่าว\r\n                รวบรวมข้อมูลเกี่ยวกับท่าน บริษัทฯ\r\n                ก็อาจจะทำการเก็บรวมรวมข้อมูลเดียวกันนั้นตามที่บริษัทฯ\r\n                ได้ตกลงกับบริษัทเจ้าของเว็บไซต์ดังกล่าวได้ด้วย ทั้งนี้\r\n                ขอให้ท่านได้โปรดอ่านและศึกษาข้อตกลงและเงื่อนไขการใช้บริการ\r\n                ตลอดจนนโยบายการรักษาความปลอดภัยของเว็บไซด์ที่เชี่ยมโยงนั้นด้วย\r\n            </div></div></div></div>\r\n<br b-u0w35bou42>\r\n<br b-u0w35bou42>");
         }
-       
 
-    /// <summary>
-    /// The page subscribes here, once per component instance, so that any change in the shared
-    /// StateContainer redraws the page. That redraw includes the translated titles.
-    /// </summary>
-    protected override void OnInitialized()
-    {
-        // Each subscription here is matched by exactly one unsubscription in Dispose. Without that
-        // match, the container keeps a reference to this page and keeps calling it after
-        // navigation.
-        StateContainer.OnChange += StateHasChanged;
-    }
+        /// <summary>
+        /// The page subscribes here, once per component instance, so that any change in the shared
+        /// StateContainer redraws the page. That redraw includes the translated titles.
+        /// </summary>
+        protected override void OnInitialized()
+        {
+            // Each subscription here is matched by exactly one unsubscription in Dispose. Without that
+            // match, the container keeps a reference to this page and keeps calling it after
+            // navigation.
+            StateContainer.OnChange += StateHasChanged;
+        }
 
+        /// <summary>
+        /// This runs after every render, not just the first, because firstRender is never checked. Each
+        /// redraw that StateContainer triggers therefore sends the call below again.
+        /// </summary>
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            // The fixed header gets the header-scrolled class while this page is shown, even at the
+            // top of the page. This matches the dark spacer bar above the first banner. The call is
+            // not awaited, so rendering does not wait on the script.
+            JS.InvokeVoidAsync("addClassStyleToElement", "header.fixed-top", "header-scrolled");
+        }
 
+        /// <summary>
+        /// Dispose runs when the user navigates away from this page. It undoes both things the page set
+        /// up: the header class and the state subscription.
+        /// </summary>
+        void IDisposable.Dispose()
+        {
+            // The class is removed on leaving so the next page starts with the header in its
+            // unscrolled style. The script name and selector must match the ones used in
+            // OnAfterRenderAsync. The call is not awaited, so Dispose returns before the script
+            // finishes.
+            JS.InvokeVoidAsync("removeClassStyleToElement", "header.fixed-top", "header-scrolled");
+            // The handler removed here must be the same StateHasChanged method group that was added in
+            // OnInitialized. A different delegate would leave the original subscription in place.
+            StateContainer.OnChange -= StateHasChanged;
+        }
 
-    /// <summary>
-    /// This runs after every render, not just the first, because firstRender is never checked. Each
-    /// redraw that StateContainer triggers therefore sends the call below again.
-    /// </summary>
-    protected override async Task OnAfterRenderAsync(bool firstRender)
-    {
-         // The fixed header gets the header-scrolled class while this page is shown, even at the
-         // top of the page. This matches the dark spacer bar above the first banner. The call is
-         // not awaited, so rendering does not wait on the script.
-         JS.InvokeVoidAsync("addClassStyleToElement", "header.fixed-top", "header-scrolled");
+        /// <summary>
+        /// StateContainer has to be registered in the service container, or this page cannot be
+        /// created. Its lifetime decides whether the state is shared across pages.
+        /// </summary>
+        [Inject]
+        private StateContainer StateContainer { get; set; }
 
-    }
+        [Inject]
+        private SweetAlertService swal { get; set; }
 
-    /// <summary>
-    /// Dispose runs when the user navigates away from this page. It undoes both things the page set
-    /// up: the header class and the state subscription.
-    /// </summary>
-    void IDisposable.Dispose()
-    {
-         // The class is removed on leaving so the next page starts with the header in its
-         // unscrolled style. The script name and selector must match the ones used in
-         // OnAfterRenderAsync. The call is not awaited, so Dispose returns before the script
-         // finishes.
-         JS.InvokeVoidAsync("removeClassStyleToElement", "header.fixed-top", "header-scrolled");
-        // The handler removed here must be the same StateHasChanged method group that was added in
-        // OnInitialized. A different delegate would leave the original subscription in place.
-        StateContainer.OnChange -= StateHasChanged;
+        /// <summary>
+        /// The language container provides the text shown in both banners. Its selected culture decides
+        /// which translation appears.
+        /// </summary>
+        [Inject] private ILanguageContainerService lang { get; set; }
 
+        [Inject] private NavigationManager nav { get; set; }
 
-    }
+        [Inject] private HttpClient Http { get; set; }
 
-       
-    /// <summary>
-    /// StateContainer has to be registered in the service container, or this page cannot be
-    /// created. Its lifetime decides whether the state is shared across pages.
-    /// </summary>
-    [Inject]
-    private StateContainer StateContainer { get; set; }
-
-    [Inject]
-    private SweetAlertService swal { get; set; }
-
-    /// <summary>
-    /// The language container provides the text shown in both banners. Its selected culture decides
-    /// which translation appears.
-    /// </summary>
-    [Inject] private ILanguageContainerService lang { get; set; }
-
-    [Inject] private NavigationManager nav { get; set; }
-
-    [Inject] private HttpClient Http { get; set; }
-
-    /// <summary>
-    /// JS runtime calls invoke the script functions addClassStyleToElement and
-    /// removeClassStyleToElement by name. Those functions must be loaded on the host page before
-    /// this page renders.
-    /// </summary>
-    [Inject] private IJSRuntime JS { get; set; }
-
+        /// <summary>
+        /// JS runtime calls invoke the script functions addClassStyleToElement and
+        /// removeClassStyleToElement by name. Those functions must be loaded on the host page before
+        /// this page renders.
+        /// </summary>
+        [Inject] private IJSRuntime JS { get; set; }
     }
 }
